@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
-using Herstel_InvalidObjectName;
 
 namespace Herstel_InvalidObjectName.Tests
 {
