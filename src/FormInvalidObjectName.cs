@@ -64,7 +64,7 @@ namespace Herstel_InvalidObjectName
 			this.lbl_InvalidObject.TabIndex = 15;
 			this.lbl_InvalidObject.Text = "Ongeldig object verwijderd:";
 			this.lbl_InvalidObject.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.lbl_InvalidObject.Click += new System.EventHandler(this.lbl_DavilexVersion_Click);
+			this.lbl_InvalidObject.Click += new System.EventHandler(this.lbl_InvalidObject_Click);
 			// 
 			// lbldisplay_getError
 			// 
@@ -144,7 +144,7 @@ namespace Herstel_InvalidObjectName
 		{
 		}
 
-		private void lbl_DavilexVersion_Click(object sender, System.EventArgs e)
+		private void lbl_InvalidObject_Click(object sender, System.EventArgs e)
 		{
 		}
 
